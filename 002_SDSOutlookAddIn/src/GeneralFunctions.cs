@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Threading.Tasks;
 using SSP.SecureDataSpace.Client.Models;
-using SSP.SecureDataSpace.Client.Helper;
 using SSP.SecureDataSpace.Client.Exceptions;
 using System.Reflection;
 

@@ -1,5 +1,4 @@
 using System;
-using SecureDataSpaceREST.model;
 
 namespace SDSOutlookAddIn
 {

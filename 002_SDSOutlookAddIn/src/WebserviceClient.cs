@@ -919,7 +919,8 @@ namespace SDSOutlookAddIn
                     SessionVars.lastError = Branding.getValue("exception_uploadFile_norights", "Sie haben keine Berechtigung Dateien in diesen Raum / in dieses Verzeichnis hochzuladen!", "You have no rights to upload files in this room / folder!");
                 }
 
-                targetId = -1;
+                // 409: a file of that name exists; -2 lets the caller ask for a new name.
+                targetId = e.HttpStatusCode == 409 ? -2 : -1;
             }
             catch (IOException exc)
             {

@@ -43,13 +43,13 @@ namespace SDSOutlookAddIn
 		public frmChooseSDSNodeForUploadShare()
 		{
 			this.InitializeComponent();
-			this.btnCloseSDSChooser.Text = Branding.getValue("chooseNodeForUploadShare_btn_cancel", "Abbrechen", "Cancel", null);
-			this.btnCreateUploadShare.Text = Branding.getValue("chooseNodeForUploadShare_btn_createUploadShare", "Uploadkonto erstellen", "Create Uploadshare", null);
-			this.btnCreateNewFolder.Text = Branding.getValue("chooseNodeForUploadShare_btn_createNewFolder", "Neuen Ordner erstellen", "Create new folder", null);
-			this.Text = Branding.getValue("chooseNodeForUploadShare_lbl_form", "SDS Node wählen", "Choose SDS Node", null);
+			this.btnCloseSDSChooser.Text = Branding.getValue("chooseNodeForUploadShare_btn_cancel", "Abbrechen", "Cancel");
+			this.btnCreateUploadShare.Text = Branding.getValue("chooseNodeForUploadShare_btn_createUploadShare", "Uploadkonto erstellen", "Create Uploadshare");
+			this.btnCreateNewFolder.Text = Branding.getValue("chooseNodeForUploadShare_btn_createNewFolder", "Neuen Ordner erstellen", "Create new folder");
+			this.Text = Branding.getValue("chooseNodeForUploadShare_lbl_form", "SDS Node wählen", "Choose SDS Node");
 			this.Icon = Branding.getIconByFilename(Constants.DIALOG_DEFAULT_ICON);
-			this.tabPage1.Text = Branding.getValue("chooseFolderForUploadShare_tab_tab1", "Übersicht", "Overview", null);
-			this.tabPage2.Text = Branding.getValue("chooseFolderForUploadShare_tab_tab2", "Meine Favoriten", "My favourites", null);
+			this.tabPage1.Text = Branding.getValue("chooseFolderForUploadShare_tab_tab1", "Übersicht", "Overview");
+			this.tabPage2.Text = Branding.getValue("chooseFolderForUploadShare_tab_tab2", "Meine Favoriten", "My favourites");
 			this.ResizeRedraw = true;
 			this.KeyPreview = true;
 		}
@@ -112,7 +112,7 @@ namespace SDSOutlookAddIn
 			// Folders can only be created from the overview tree, never from favourites.
 			if (this.tabCtrlChooser.SelectedIndex == 1)
 			{
-				SessionVars.lastError = Branding.getValue("exception_can_not_create_folder_in_favorites", "Ein neues Verzeichnis kann nicht in den Favoriten angelegt werden!", "A new folder can not be created in favorites!", null);
+				SessionVars.lastError = Branding.getValue("exception_can_not_create_folder_in_favorites", "Ein neues Verzeichnis kann nicht in den Favoriten angelegt werden!", "A new folder can not be created in favorites!");
 				MessageBox.Show(SessionVars.lastError, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			else
@@ -161,7 +161,7 @@ namespace SDSOutlookAddIn
 			TreeNode node = this.getSelectedNode();
 			if (node == null)
 			{
-				SessionVars.lastError = Branding.getValue("exception_no_node_selected", "Bitte wählen Sie zuerst ein Ziel aus!", "Please choose a Node!", null);
+				SessionVars.lastError = Branding.getValue("exception_no_node_selected", "Bitte wählen Sie zuerst ein Ziel aus!", "Please choose a Node!");
 				MessageBox.Show(SessionVars.lastError, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			else

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using System.Diagnostics;
 
-using Microsoft.Office.Tools.Ribbon;
 
 
 

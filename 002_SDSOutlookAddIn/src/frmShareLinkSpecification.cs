@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using SSP.SecureDataSpace.Client.Models;
-using SDSExcelAddIn;
 
 namespace SDSOutlookAddIn
 {
@@ -294,7 +293,7 @@ namespace SDSOutlookAddIn
                     else
                     {
                         //FALLSCHIRM: if the selected file is classified as confidential or strictly confidential and no password is set => forbid link creation
-                        if ((fileData.Classification == Classification.confidential || fileData.Classification == Classification.strictlyConfidential) &&
+                        if ((fileData.Classification == Classification.CONFIDENTIAL || fileData.Classification == Classification.SECRET) &&
                             (password == null || password.Length == 0))
                         {
                             MessageBox.Show(Branding.getValue("exception_createShare_empty_pw_for_classification", "Sie sind im Begriff, eine 'vertraulich' oder 'streng vertraulich' klassifizierte Datei freizugeben.[break]Ein Passwort muss somit vergeben werden.", "Please enter a password for the share, because the file is confidential.").Replace("[break]", Environment.NewLine), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
