@@ -83,7 +83,7 @@ namespace OutlookHost
             XElement customUI = XElement.Parse(ribbon.GetCustomUI("Microsoft.Outlook.Mail.Compose"));
             group = customUI.Descendants(ui + "group").First();
             call((string)customUI.Attribute("onLoad"), this);
-            Invalidate();
+            drawRibbon();
         }
 
         private static Button button(string text, Action action)
@@ -113,8 +113,13 @@ namespace OutlookHost
             return new RibbonControl { Id = (string)element.Attribute("id"), Tag = (string)element.Attribute("tag"), Context = outlook.ActiveInspector() };
         }
 
-        /// <summary>IRibbonUI: draws the group again from the callbacks.</summary>
+        /// <summary>IRibbonUI: as in Office, the group is drawn again from the callbacks once the caller is done.</summary>
         public new void Invalidate()
+        {
+            BeginInvoke((Action)drawRibbon);
+        }
+
+        private void drawRibbon()
         {
             ribbonGroup.Controls.Clear();
             ribbonGroup.Text = (string)call((string)group.Attribute("getLabel"), control(group));
