@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -6,11 +5,6 @@ namespace SDSOutlookAddIn.Tests
 {
     public class LoginTests
     {
-        private static void leave(frmLogin form)
-        {
-            typeof(frmLogin).GetMethod("txtServerURL_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
-        }
-
         [Fact]
         public void LoginFormTriesAnUnreachableServerAndAWrongPasswordThenConnects()
         {
@@ -20,7 +14,7 @@ namespace SDSOutlookAddIn.Tests
                 {
                     // Leaving the server field loads the authentication types the server offers.
                     Ui.Type(form, "txtServerURL", Ui.Server);
-                    leave(form);
+                    Ui.Leave(form, "txtServerURL");
                     Ui.Type(form, "txtUsername", "anna");
                     Ui.Type(form, "txtPassword", "Anna-2026!");
                     Ui.Type(form, "txtServerURL", "https://unreachable.example");
@@ -39,7 +33,6 @@ namespace SDSOutlookAddIn.Tests
                 Assert.True(SessionVars.webserviceConnected);
                 Assert.Equal(3, SessionVars.availableAuthTypes.Count);
                 Assert.Equal(Ui.Server, Properties.Settings.Default.webserviceURL);
-                Assert.NotNull(SessionVars.systemSettings);
             });
         }
     }

@@ -33,6 +33,7 @@ namespace SDSOutlookAddIn.Tests
         private readonly Dictionary<Type, Action<Form>> steps = new Dictionary<Type, Action<Form>>();
         private readonly HashSet<Form> handled = new HashSet<Form>();
         private Exception error;
+        private string fileDialogChoice;
 
         private class RibbonUI : Microsoft.Office.Core.IRibbonUI
         {
@@ -47,16 +48,38 @@ namespace SDSOutlookAddIn.Tests
             public string Tag { get; set; }
         }
 
-        public static void Run(Action<Ui> test)
+        private static SynchronizationContext loop;
+        private static Ui current;
+
+        /// <summary>One WinForms thread for all tests, its message loop running as the host's does.</summary>
+        private static void startLoop()
         {
-            var ui = new Ui();
+            var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                Application.ThreadException += (s, e) => ui.error = ui.error ?? e.Exception;
+                loop = SynchronizationContext.Current;
+                Application.ThreadException += (s, e) => current.error = current.error ?? e.Exception;
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) => ui.playUser();
+                timer.Tick += (s, e) => current?.playUser();
                 timer.Start();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.Wait();
+        }
+
+        public static void Run(Action<Ui> test)
+        {
+            if (loop == null) startLoop();
+            var ui = new Ui();
+            var done = new ManualResetEventSlim();
+            loop.Post(_ =>
+            {
+                current = ui;
                 try
                 {
                     ui.start();
@@ -66,13 +89,10 @@ namespace SDSOutlookAddIn.Tests
                 {
                     ui.error = ui.error ?? e;
                 }
-                timer.Dispose();
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the test hung");
+                done.Set();
+            }, null);
+            Assert.True(done.Wait(TimeSpan.FromSeconds(60)), "the test hung");
             if (ui.error != null) ExceptionDispatchInfo.Capture(ui.error).Throw();
         }
 
@@ -80,7 +100,10 @@ namespace SDSOutlookAddIn.Tests
         private void start()
         {
             SdsServer.Reset();
-            Properties.Settings.Default.Reset();
+            foreach (System.Configuration.SettingsProperty setting in Properties.Settings.Default.Properties)
+            {
+                Properties.Settings.Default[setting.Name] = System.ComponentModel.TypeDescriptor.GetConverter(setting.PropertyType).ConvertFromInvariantString((string)setting.DefaultValue);
+            }
             SessionVars.webserviceConnected = false;
             SessionVars.availableAuthTypes = new List<AuthType>();
             SessionVars.systemSettings = null;
@@ -149,6 +172,19 @@ namespace SDSOutlookAddIn.Tests
                 .Invoke(Find<System.Windows.Forms.Control>(form, name), new object[] { EventArgs.Empty });
         }
 
+        /// <summary>The focus leaves the control.</summary>
+        public static void Leave(Form form, string name)
+        {
+            typeof(System.Windows.Forms.Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Find<System.Windows.Forms.Control>(form, name), new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Picks these files in the next file dialog: their names typed in, then Open.</summary>
+        public void OnFileDialog(params string[] files)
+        {
+            fileDialogChoice = string.Join(" ", files.Select(f => "\"" + f + "\""));
+        }
+
         public static void Type(Form form, string name, string text)
         {
             Find<System.Windows.Forms.Control>(form, name).Text = text;
@@ -166,6 +202,11 @@ namespace SDSOutlookAddIn.Tests
                     {
                         Messages.Add((string)type.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                         form.Controls.OfType<Button>().First(b => b.Text == MessageBoxButton || MessageBoxButton == "OK").PerformClick();
+                    }
+                    else if (type.FullName == "System.Windows.Forms.CommonDialog+DialogForm" && fileDialogChoice != null)
+                    {
+                        form.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileDialogChoice;
+                        form.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
                     }
                     else if (steps.ContainsKey(type))
                     {

@@ -72,13 +72,19 @@ namespace SSP.SecureDataSpace.Client.Services
         public Nodes(string baseUrl) : base(baseUrl, null) { }
         public Nodes(string baseUrl, IWebProxy proxy) : base(baseUrl, proxy) { }
 
+        /// <summary>
+        /// A listing answers once the caller's message loop has run, as a network answer does; the
+        /// choosers close themselves on an error answer, which must come after they are shown.
+        /// </summary>
         public async Task<BaseList<Node>> GetNodes(string token, int depthLevel, int parentId, string filter, string sort, Range range)
         {
+            await Task.Yield();
             return server().listNodes(token, "", depthLevel, parentId, filter, sort, range);
         }
 
         public async Task<BaseList<Node>> SearchNodes(string token, string searchString, int depthLevel, int parentId, string filter, string sort, Range range)
         {
+            await Task.Yield();
             return server().listNodes(token, searchString, depthLevel, parentId, filter, sort, range);
         }
     }
