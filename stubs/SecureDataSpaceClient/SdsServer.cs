@@ -55,7 +55,7 @@ namespace SecureDataSpaceStandIn
             public long? MaxDownloadsOrSlots, MaxSize;
         }
 
-        private readonly Dictionary<string, string> settings = new Dictionary<string, string>();
+        internal readonly Dictionary<string, string> settings = new Dictionary<string, string>();
         private readonly Dictionary<string, string> offeredAuthTypes = new Dictionary<string, string>();
         private readonly List<User> users = new List<User>();
         private readonly Dictionary<int, Entry> nodes = new Dictionary<int, Entry>();
