@@ -216,13 +216,16 @@ namespace SDSOutlookAddIn.Tests
             });
         }
 
-        [Fact]
-        public void SendingLargeAttachmentsUploadsThemAndWritesTheirLinksAtTheTop()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SendingLargeAttachmentsUploadsThemAndWritesTheirLinksAtTheTop(bool withoutAsking)
         {
             Ui.Run(ui =>
             {
                 ui.LogIn();
                 Properties.Settings.Default.attachmentLimit = 1;
+                Properties.Settings.Default.uploadWithoutDemand = withoutAsking;
                 ui.Mail.Attachments.Add(TempFile("plan.pdf", 600 * 1024));
                 ui.Mail.Attachments.Add(TempFile("foto.jpg", 500 * 1024));
                 ui.On<frmChooseSDSFolder>(form =>
@@ -235,13 +238,34 @@ namespace SDSOutlookAddIn.Tests
 
                 ui.Mail.Send();
 
-                Assert.Equal(new[] { "Möchten Sie statt der Datei einen Download-Link versenden?" }, ui.Messages);
+                Assert.Equal(withoutAsking ? new string[0] : new[] { "Möchten Sie statt der Datei einen Download-Link versenden?" }, ui.Messages);
                 Assert.True(ui.Mail.Sent);
                 Assert.Equal(0, ui.Mail.Attachments.Count);
                 Assert.StartsWith("<br>plan.pdf<br><a href=", ui.Mail.HTMLBody);
                 Assert.Contains("title=\"foto.jpg\"", ui.Mail.HTMLBody);
                 Assert.EndsWith("<p>Hallo,</p>", ui.Mail.HTMLBody);
                 Assert.Null(SessionVars.mailItemOnSendEvent);
+            });
+        }
+
+        [Theory]
+        [InlineData(2, "OK")]
+        [InlineData(-1, "OK")]
+        [InlineData(1, "No")]
+        public void AMailUnderTheLimitNeverOrNoIsSentAsItIs(int limit, string answer)
+        {
+            Ui.Run(ui =>
+            {
+                Properties.Settings.Default.attachmentLimit = limit;
+                ui.MessageBoxButton = answer;
+                ui.Mail.Attachments.Add(TempFile("plan.pdf", 1536 * 1024));
+
+                ui.Mail.Send();
+
+                Assert.True(ui.Mail.Sent);
+                Assert.Equal(1, ui.Mail.Attachments.Count);
+                Assert.Equal("<p>Hallo,</p>", ui.Mail.HTMLBody);
+                Assert.Equal(answer == "No" ? 1 : 0, ui.Messages.Count);
             });
         }
 
