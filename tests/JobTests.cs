@@ -103,7 +103,7 @@ namespace SDSOutlookAddIn.Tests
                 Assert.Contains("title=\"notizen-neu.txt\"", ui.Mail.HTMLBody);
                 BaseList<Node> projekte = ui.Wait(WebserviceClient.getSDSStructureNew(new TreeSettings(true, false, false), 1));
                 Node renamed = projekte.Items.Single(n => n.Name == "notizen-neu.txt");
-                Assert.Equal(200, renamed.Size);
+                Assert.Equal(200, SecureDataSpaceStandIn.SdsServer.Instance.fileContent(renamed.Id).Length);
                 Assert.Equal(DateTime.Today.AddDays(30), renamed.ExpireAt);
             });
         }

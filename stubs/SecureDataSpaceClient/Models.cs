@@ -9,8 +9,6 @@ namespace SSP.SecureDataSpace.Client.Models
 
     public class Range
     {
-        public int Offset { get; set; }
-        public int Limit { get; set; }
         public int Total { get; set; }
     }
 
@@ -30,24 +28,20 @@ namespace SSP.SecureDataSpace.Client.Models
     public class Node
     {
         public int Id { get; set; }
-        public int? ParentId { get; set; }
         public string Name { get; set; }
         /// <summary>room, folder or file</summary>
         public string Type { get; set; }
         public NodePermissions Permissions { get; set; }
         public bool? IsEncrypted { get; set; }
-        public bool? IsFavorite { get; set; }
         public Classification? Classification { get; set; }
         public int? AmountOfChildren { get; set; }
         public IEnumerable<Node> Children { get; set; }
-        public long? Size { get; set; }
         public DateTime? ExpireAt { get; set; }
     }
 
     public class FolderData
     {
         public int Id { get; set; }
-        public int ParentId { get; set; }
         public string Name { get; set; }
     }
 
@@ -59,15 +53,11 @@ namespace SSP.SecureDataSpace.Client.Models
 
     public class DownloadShare
     {
-        public int Id { get; set; }
-        public int NodeId { get; set; }
         public string ShareLink { get; set; }
     }
 
     public class UploadShare
     {
-        public int Id { get; set; }
-        public int TargetId { get; set; }
         public string Name { get; set; }
         public long? MaxSlots { get; set; }
         public long? MaxSize { get; set; }

@@ -194,13 +194,10 @@ namespace SecureDataSpaceStandIn
             return new Node
             {
                 Id = e.Id,
-                ParentId = e.ParentId == 0 ? (int?)null : e.ParentId,
                 Name = e.Name,
                 Type = e.Type,
                 IsEncrypted = e.Encrypted,
-                IsFavorite = e.Favorite,
                 Classification = e.Classification,
-                Size = e.Content == null ? (long?)null : e.Content.Length,
                 ExpireAt = e.ExpireAt,
                 AmountOfChildren = nodes.Values.Count(c => c.ParentId == e.Id),
                 Permissions = new NodePermissions
@@ -217,7 +214,7 @@ namespace SecureDataSpaceStandIn
         /// filter ("field:eq:value[:value]" conditions joined by "|" on type and isFavorite), sorted
         /// by "name:asc|desc" or else rooms, folders, files by name.
         /// </summary>
-        internal BaseList<Node> listNodes(string token, string searchString, int depthLevel, int parentId, string filter, string sort, Range range)
+        internal BaseList<Node> listNodes(string token, string searchString, int depthLevel, int parentId, string filter, string sort)
         {
             session(token);
             lock (sync)
@@ -244,10 +241,7 @@ namespace SecureDataSpaceStandIn
                 else if (sort == "name:desc") result = result.OrderByDescending(e => e.Name, StringComparer.OrdinalIgnoreCase);
                 else result = result.OrderBy(e => Array.IndexOf(typeOrder, e.Type)).ThenBy(e => e.Name, StringComparer.OrdinalIgnoreCase);
                 List<Node> items = result.Select(toNode).ToList();
-                int offset = range == null ? 0 : range.Offset;
-                int limit = range == null || range.Limit <= 0 ? items.Count : range.Limit;
-                items = items.Skip(offset).Take(limit).ToList();
-                return new BaseList<Node> { Items = items, Range = new Range { Offset = offset, Limit = limit, Total = items.Count } };
+                return new BaseList<Node> { Items = items, Range = new Range { Total = items.Count } };
             }
         }
 
@@ -332,7 +326,7 @@ namespace SecureDataSpaceStandIn
                 checkFreeName(parentId, name);
                 var folder = new Entry { Id = ++lastId, ParentId = parentId, Name = name, Type = "folder" };
                 nodes[folder.Id] = folder;
-                return new FolderData { Id = folder.Id, ParentId = parentId, Name = name };
+                return new FolderData { Id = folder.Id, Name = name };
             }
         }
 
@@ -372,7 +366,7 @@ namespace SecureDataSpaceStandIn
                     MaxDownloadsOrSlots = maxDownloads, Link = origin + "/public/download-shares/" + newKey()
                 };
                 shares.Add(share);
-                return new DownloadShare { Id = shares.Count, NodeId = nodeId, ShareLink = share.Link };
+                return new DownloadShare { ShareLink = share.Link };
             }
         }
 
@@ -394,7 +388,7 @@ namespace SecureDataSpaceStandIn
                 shares.Add(share);
                 return new UploadShare
                 {
-                    Id = shares.Count, TargetId = targetId, Name = name, MaxSlots = maxSlots, MaxSize = maxSize,
+                    Name = name, MaxSlots = maxSlots, MaxSize = maxSize,
                     NotifyCreator = notifyCreator, ExpireAt = share.ExpireAt, ShareLink = share.Link
                 };
             }

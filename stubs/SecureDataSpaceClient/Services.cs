@@ -79,13 +79,13 @@ namespace SSP.SecureDataSpace.Client.Services
         public async Task<BaseList<Node>> GetNodes(string token, int depthLevel, int parentId, string filter, string sort, Range range)
         {
             await Task.Yield();
-            return server().listNodes(token, "", depthLevel, parentId, filter, sort, range);
+            return server().listNodes(token, "", depthLevel, parentId, filter, sort);
         }
 
         public async Task<BaseList<Node>> SearchNodes(string token, string searchString, int depthLevel, int parentId, string filter, string sort, Range range)
         {
             await Task.Yield();
-            return server().listNodes(token, searchString, depthLevel, parentId, filter, sort, range);
+            return server().listNodes(token, searchString, depthLevel, parentId, filter, sort);
         }
     }
 
@@ -186,8 +186,9 @@ namespace SSP.SecureDataSpace.Client.Services
         /// <summary>Any authenticated call keeps the session alive; this one is the cheapest.</summary>
         public async Task<Dictionary<string, string>> GetAuthSettings(string token)
         {
-            server().session(token);
-            return server().authTypes();
+            SdsServer target = server();
+            target.session(token);
+            return target.authTypes();
         }
     }
 #pragma warning restore CS1998
