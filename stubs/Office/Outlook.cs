@@ -113,24 +113,20 @@ namespace Microsoft.Office.Interop.Outlook
 
         public Attachment Add(object Source)
         {
-            var attachment = new Attachment(this, File.ReadAllBytes((string)Source), Path.GetFileName((string)Source));
+            var attachment = new Attachment(File.ReadAllBytes((string)Source), Path.GetFileName((string)Source));
             items.Add(attachment);
             return attachment;
         }
 
         public void Remove(int Index) { items.RemoveAt(Index - 1); }
-
-        internal void remove(Attachment attachment) { items.Remove(attachment); }
     }
 
     public class Attachment
     {
-        private readonly Attachments parent;
         private readonly byte[] content;
 
-        internal Attachment(Attachments parent, byte[] content, string fileName)
+        internal Attachment(byte[] content, string fileName)
         {
-            this.parent = parent;
             this.content = content;
             FileName = fileName;
         }
@@ -139,7 +135,5 @@ namespace Microsoft.Office.Interop.Outlook
         public int Size { get { return content.Length; } }
 
         public void SaveAsFile(string Path) { File.WriteAllBytes(Path, content); }
-
-        public void Delete() { parent.remove(this); }
     }
 }
