@@ -97,7 +97,8 @@ namespace SDSOutlookAddIn.Tests
                 });
                 ui.On<frmShareLinkSpecification>(form => Ui.Click(form, "btnShareFile"));
 
-                ui.Ribbon.onUploadFile(Ui.Button("uploadFile"));
+                // Another program reads the first file meanwhile.
+                using (File.OpenRead(files[0])) ui.Ribbon.onUploadFile(Ui.Button("uploadFile"));
 
                 Assert.Contains("title=\"bericht.txt\"", ui.Mail.HTMLBody);
                 Assert.Contains("title=\"notizen-neu.txt\"", ui.Mail.HTMLBody);
@@ -170,6 +171,10 @@ namespace SDSOutlookAddIn.Tests
             {
                 ui.On<frmSettings>(form =>
                 {
+                    // No server reached yet: the probe of one elsewhere offers no authentication.
+                    Ui.Type(form, "txtServerURL", "https://sds.example");
+                    Ui.Leave(form, "txtServerURL");
+                    ui.Pump(() => SessionVars.lastError != null);
                     Ui.Type(form, "txtServerURL", Ui.Server);
                     Ui.Leave(form, "txtServerURL");
                     Ui.Type(form, "txtUsername", "anna");
@@ -217,13 +222,21 @@ namespace SDSOutlookAddIn.Tests
         }
 
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void SendingLargeAttachmentsUploadsThemAndWritesTheirLinksAtTheTop(bool withoutAsking)
+        [InlineData(false, true)]
+        [InlineData(true, true)]
+        [InlineData(true, false)]
+        public void SendingLargeAttachmentsUploadsThemAndWritesTheirLinksAtTheTop(bool withoutAsking, bool loggedIn)
         {
             Ui.Run(ui =>
             {
-                ui.LogIn();
+                if (loggedIn) ui.LogIn();
+                Properties.Settings.Default.webserviceURL = SessionVars.webserviceURL = Ui.Server;
+                Properties.Settings.Default.username = SessionVars.username = "anna";
+                ui.On<frmLogin>(form =>
+                {
+                    Ui.Type(form, "txtPassword", "Anna-2026!");
+                    Ui.Click(form, "btnOK");
+                });
                 Properties.Settings.Default.attachmentLimit = 1;
                 Properties.Settings.Default.uploadWithoutDemand = withoutAsking;
                 ui.Mail.Attachments.Add(TempFile("plan.pdf", 600 * 1024));
@@ -269,8 +282,11 @@ namespace SDSOutlookAddIn.Tests
             });
         }
 
-        [Fact]
-        public void AnOpenLicenceAgreementIsShownInsteadOfTheFiles()
+        [Theory]
+        [InlineData("shareFile")]
+        [InlineData("uploadFile")]
+        [InlineData("uploadShare")]
+        public void AnOpenLicenceAgreementIsShownInsteadOfTheFiles(string button)
         {
             Ui.Run(ui =>
             {
@@ -281,12 +297,18 @@ namespace SDSOutlookAddIn.Tests
                     Ui.Type(form, "txtPassword", "Eva-2026!");
                     Ui.Click(form, "btnOK");
                 });
+                ui.OnFileDialog(TempFile("bericht.txt", 100));
                 bool shown = false;
                 ui.On<frmEULAMustbeAccepted>(form => { shown = true; Ui.Click(form, "btnOK"); });
 
-                ui.Ribbon.onShareFile(Ui.Button("shareFile"));
+                // The ribbon waits for the login without holding up the message loop.
+                var onAction = new Dictionary<string, Action<Microsoft.Office.Core.IRibbonControl>>
+                {
+                    { "shareFile", ui.Ribbon.onShareFile }, { "uploadFile", ui.Ribbon.onUploadFile }, { "uploadShare", ui.Ribbon.onCreateUploadShare }
+                };
+                onAction[button](Ui.Button(button));
+                ui.Pump(() => shown && Application.OpenForms.Cast<Form>().All(f => !f.Visible), 10000);
 
-                Assert.True(shown);
                 Assert.Empty(ui.Messages);
             });
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -105,6 +106,8 @@ namespace SDSOutlookAddIn.Tests
                 Assert.True(ui.Wait(WebserviceClient.isPasswordWeaknessOK("abcdefg1")));
                 Assert.False(ui.Wait(WebserviceClient.isPasswordWeaknessOK("abcdefgh")));
                 Assert.False(ui.Wait(WebserviceClient.isPasswordWeaknessOK("abc defg1")));
+                SdsServer.Instance.settings.Remove(Constants.SETTING_ALLOW_SYSTEM_GLOBAL_WEAK_PASSWORD);
+                Assert.False(ui.Wait(WebserviceClient.isPasswordWeaknessOK("abcdefg1")));
             });
         }
 
@@ -195,6 +198,65 @@ namespace SDSOutlookAddIn.Tests
                 Assert.Contains("Der Raum wurde mit Secure Data Space freigegeben.<br>", ui.Mail.HTMLBody);
                 Assert.Contains("Das Verzeichnis wurde mit Secure Data Space freigegeben.<br>", ui.Mail.HTMLBody);
                 Assert.All(SdsServer.Instance.shares, s => Assert.Null(s.ExpireAt));
+            });
+        }
+
+        [Fact]
+        public void ALinkExpiresNoLaterThanItsFileWhenTheServerSetsNoDefault()
+        {
+            Ui.Run(ui =>
+            {
+                ui.LogIn();
+                SdsServer.Instance.settings.Remove(Constants.SETTING_DOWNLOADSHARE_EXPIRATION_DATE_KEY);
+                ui.On<frmShareLinkSpecification>(form => Ui.Click(form, "btnShareFile"));
+
+                new frmShareLinkSpecification(new Dictionary<int, string> { { 7, "notizen.txt" } }, DateTime.Today.AddDays(20)).ShowDialog();
+
+                Assert.Equal(DateTime.Today.AddDays(20), SdsServer.Instance.shares.Single().ExpireAt.Value.Date);
+                Assert.Contains("title=\"notizen.txt\"", ui.Mail.HTMLBody);
+            });
+        }
+
+        [Fact]
+        public void AnUploadShareLinkIsShownWhenNoMailIsOpen()
+        {
+            Ui.Run(ui =>
+            {
+                ui.LogIn();
+                Globals.ThisAddIn.Application = new Microsoft.Office.Interop.Outlook.Application();
+                ui.On<frmUploadShareSpecification>(form =>
+                {
+                    Ui.Type(form, "txtAlias", "Angebote");
+                    Ui.Click(form, "btnCreateUploadShare");
+                });
+
+                new frmUploadShareSpecification(ui.Wait(WebserviceClient.getFileData(1))).ShowDialog();
+
+                Assert.Equal("Der Link konnte nicht in die E-Mail eingefügt werden:" + Environment.NewLine + SdsServer.Instance.shares.Single().Link, ui.Messages.Single());
+            });
+        }
+
+        [Fact]
+        public void OnlyAServerFolderIsAnUploadTarget()
+        {
+            Ui.Run(ui =>
+            {
+                ui.LogIn();
+                ui.On<frmChooseSDSFolder>(form =>
+                {
+                    TreeView tree = Ui.Find<TreeView>(form, "treeSDSFolders");
+                    TreeNode projekte = JobTests.Node(ui, tree, "Projekte");
+                    ui.Pump(() => projekte.Nodes.Count > 1);
+                    TreeNode placeholder = projekte.Nodes[0].Nodes[0];
+                    Assert.Null(placeholder.Tag);
+                    tree.SelectedNode = placeholder;
+                    Ui.Click(form, "btnUploadAndShare");
+                    form.Dispose();
+                });
+
+                new frmChooseSDSFolder(new FileInfo(JobTests.TempFile("bericht.txt", 100))).ShowDialog();
+
+                Assert.Equal(new[] { "Bitte wählen Sie zuerst ein Ziel aus!" }, ui.Messages);
             });
         }
 

@@ -51,13 +51,42 @@ namespace SDSOutlookAddIn.Tests
         private static SynchronizationContext loop;
         private static Ui current;
 
+        /// <summary>
+        /// The message loop's context. An exception that escapes a callback posted to it, as one
+        /// from an async void handler does, fails the test, as it would end Outlook; Mono's own
+        /// context drops it.
+        /// </summary>
+        private class LoopContext : SynchronizationContext
+        {
+            private readonly System.Windows.Forms.Control control = new System.Windows.Forms.Control();
+
+            public LoopContext() { control.CreateControl(); }
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                control.BeginInvoke((Action)(() =>
+                {
+                    try { callback(state); }
+                    catch (Exception e) { current.error = current.error ?? e; }
+                }));
+            }
+
+            public override void Send(SendOrPostCallback callback, object state)
+            {
+                control.Invoke(callback, state);
+            }
+
+            public override SynchronizationContext CreateCopy() { return this; }
+        }
+
         /// <summary>One WinForms thread for all tests, its message loop running as the host's does.</summary>
         private static void startLoop()
         {
             var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new LoopContext());
                 loop = SynchronizationContext.Current;
                 Application.ThreadException += (s, e) => current.error = current.error ?? e.Exception;
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };

@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using SSP.SecureDataSpace.Client.Models;
 using SSP.SecureDataSpace.Client.Exceptions;
 using System.Reflection;
+using System.Net;
 
 namespace SDSOutlookAddIn
 {
@@ -86,7 +87,7 @@ namespace SDSOutlookAddIn
             allTypesToImages.Add("ico_music", "wav,mp3,flac,fla,ggf,ogg,aac,wma,aif,aiff");
             allTypesToImages.Add("ico_photo", "bmp,gif,giff,img,jp2,jpc,j2c,j2k,jpx,jpg,jpeg,jpe,jfif,png,psd,tga,bpx,icb,pix,tif,tiff,xcf");
             allTypesToImages.Add("ico_video", "wmv,mpg,mpeg,mp4,avi,mov,flv,swf,rm,ogv,divx");
-            allTypesToImages.Add("ico_word", "doc,docx,doxm,dot,dotx,dotm");
+            allTypesToImages.Add("ico_word", "doc,docx,docm,dot,dotx,dotm");
             allTypesToImages.Add("ico_excel", "xlsx,xlsm,xlsb,xlam,xltx,xlk,xll,xls,xla,xlt");
             allTypesToImages.Add("ico_powerpoint", "ppt,pptx,pptm,pps,ppsx,ppz,ppa,ppax,pot,potx,potm");
             allTypesToImages.Add("ico_pdf", "pdf");
@@ -248,6 +249,8 @@ namespace SDSOutlookAddIn
                 tree.CheckBoxes = true;
             }
             allImagesMap = new Dictionary<string, int>();
+            // The list of the previous refresh is released with its image handles.
+            tree.ImageList?.Dispose();
             tree.ImageList = new ImageList();
             tree.ImageList.ImageSize = new Size(18, 18);
             tree.ItemHeight = 20;
@@ -471,7 +474,7 @@ namespace SDSOutlookAddIn
             catch (Exception ex)
             {
                 // A failure partway through may already have typed some entries and recorded them
-                // in uploadedFiles; the retry then adds all of them again.
+                // in uploadedFiles; the retry adds only the others.
                 retry = true;
                 Logger.writeLog(ex.ToString());
                 Logger.writeTrace("Exception on adding the sharetext to the mail with the default method");
@@ -486,6 +489,10 @@ namespace SDSOutlookAddIn
                     try
                     {
                         String subTexts = "";
+                        String plainTexts = "";
+                        // The entries that the first method wrote completely come first; they are
+                        // not written again.
+                        int alreadyWritten = SessionVars.uploadedFiles.Count;
                         foreach (ShareLinkTextCreationData s in SessionVars.sharelinkTextData)
                         {
                             //For Each Session Var Element
@@ -493,12 +500,19 @@ namespace SDSOutlookAddIn
                             Logger.writeTrace("(#2) Create share for " + s.filename);
                             string sharelink = s.sharelink;
 
+                            if (sharelink != null && alreadyWritten > 0)
+                            {
+                                alreadyWritten--;
+                                continue;
+                            }
+
                             if (sharelink != null)
                             {
                                 Logger.writeTrace("(#2) Sharelink created:" + sharelink);
                                 subTexts = subTexts
                                        + " \r\n" + "<div style='font-size: " + currentFontSize + "pt; font-family:\"" + currentFontName + "\"'>"
-                                       + s.filename + " \r\n" + " <a href='" + sharelink + "' style='font-size: " + currentFontSize + "pt; font-family:\"" + currentFontName + "\"'>" + sharelink + "</a> \r\n " + s.description + "</div>\r\n";                                                                      
+                                       + WebUtility.HtmlEncode(s.filename) + " \r\n" + " <a href='" + WebUtility.HtmlEncode(sharelink) + "' style='font-size: " + currentFontSize + "pt; font-family:\"" + currentFontName + "\"'>" + WebUtility.HtmlEncode(sharelink) + "</a> \r\n " + WebUtility.HtmlEncode(s.description) + "</div>\r\n";                                                                      
+                                plainTexts = plainTexts + Environment.NewLine + s.filename + ": " + sharelink;
 
                                 Logger.writeTrace("(#2) Add files to uploadedFiles after adding the Text to the mail");
                                 SessionVars.uploadedFiles.Add(s.filename);
@@ -517,7 +531,7 @@ namespace SDSOutlookAddIn
                         {
                             Logger.writeTrace("(#2) Check if EntryID is null");
                             // The HTML fallback applies only to an unsaved item, that is one with
-                            // a null EntryID; otherwise nothing is written.
+                            // a null EntryID; otherwise the user gets the links to pass on.
                             if (mailItem.EntryID == null)
                             {
                                 Logger.writeTrace("(#2) Add the follow text as HTML to the body - " + subTexts);
@@ -525,6 +539,10 @@ namespace SDSOutlookAddIn
                                 // existing body, whatever the top argument.
                                 mailItem.HTMLBody = subTexts.Replace("\r\n", "<br />") + mailItem.HTMLBody;
                                 Logger.writeTrace("(#2) Sharelink creation and adding text to the mail finished " + mailItem.HTMLBody);
+                            }
+                            else
+                            {
+                                MessageBox.Show(Branding.getValue("exception_sharelink_notInsertedInMail", "Der Link konnte nicht in die E-Mail eingefügt werden:", "The link could not be inserted into the email:") + plainTexts, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                         
 

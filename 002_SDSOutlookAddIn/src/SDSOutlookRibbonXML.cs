@@ -8,6 +8,7 @@ using Microsoft.Office.Interop.Outlook;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using Office = Microsoft.Office.Core;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace SDSOutlookAddIn
 {
@@ -128,9 +129,10 @@ namespace SDSOutlookAddIn
         }
 
 
-        public void onShareFile(Office.IRibbonControl control)
+        public async void onShareFile(Office.IRibbonControl control)
         {
-            // 300 checks at 100 ms each give at most 30 seconds of waiting for the login.
+            // 300 checks at 100 ms each give at most 30 seconds of waiting for the login. Each
+            // wait is awaited, so the UI thread stays free for the login and its continuations.
             int maximumWaitingTime = 300;
             int counter = 0;
 
@@ -149,7 +151,7 @@ namespace SDSOutlookAddIn
                 while ((SessionVars.webserviceConnected == false) && (counter < maximumWaitingTime) && (webserviceReachableStatus >= 0))
                 {
                     counter++;
-                    Thread.Sleep(100);
+                    await Task.Delay(100);
 
                     if (SessionVars.loginDialogCanceled == true)
                     {
@@ -179,7 +181,7 @@ namespace SDSOutlookAddIn
         /// Uses the same login wait as onShareFile, then lets the user pick one or more local files
         /// and passes them to the folder chooser.
         /// </summary>
-        public void onUploadFile(Office.IRibbonControl control)
+        public async void onUploadFile(Office.IRibbonControl control)
         {
             int maximumWaitingTime = 300;
             int counter = 0;
@@ -195,7 +197,7 @@ namespace SDSOutlookAddIn
                 while ((SessionVars.webserviceConnected == false) && (counter < maximumWaitingTime) && (webserviceReachableStatus >= 0))
                 {
                     counter++;
-                    Thread.Sleep(100);
+                    await Task.Delay(100);
 
                     if (SessionVars.loginDialogCanceled == true)
                     {
@@ -258,7 +260,7 @@ namespace SDSOutlookAddIn
         /// Uses the same login wait and error handling as onShareFile before opening the
         /// upload-share node chooser.
         /// </summary>
-        public void onCreateUploadShare(Office.IRibbonControl control)
+        public async void onCreateUploadShare(Office.IRibbonControl control)
         {
             int maximumWaitingTime = 300;
             int counter = 0;
@@ -274,7 +276,7 @@ namespace SDSOutlookAddIn
                 while ((SessionVars.webserviceConnected == false) && (counter < maximumWaitingTime) && (webserviceReachableStatus >= 0))
                 {
                     counter++;
-                    Thread.Sleep(100);
+                    await Task.Delay(100);
 
                     if (SessionVars.loginDialogCanceled == true)
                     {

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Office = Microsoft.Office.Core;
 using Outlook = Microsoft.Office.Interop.Outlook;
@@ -72,7 +75,13 @@ namespace SDSOutlookAddIn
             if (!SessionVars.webserviceConnected)
             {
                 SessionVars.loginDialogCanceled = false;
-                WebserviceClient.connectToWebservice(false, true).Wait(Constants.WEBSERVICE_WAIT_TIMEOUT);
+                // Die Anmeldung läuft auf diesem Thread weiter, daher werden beim Warten seine
+                // Nachrichten verarbeitet; ein blockierendes Warten ließe sie nie fertig werden
+                Task<int> login = WebserviceClient.connectToWebservice(false, true);
+                for (Stopwatch waited = Stopwatch.StartNew(); !login.IsCompleted && waited.ElapsedMilliseconds < Constants.WEBSERVICE_WAIT_TIMEOUT; Thread.Sleep(10))
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
                 if (!SessionVars.webserviceConnected)
                 {
                     return;

@@ -518,8 +518,9 @@ namespace SDSOutlookAddIn
         {
             // This fetches the settings from the server on every call.
             Dictionary<String, String> settings = await WebserviceClient.getUserSettingsNew();
-            // The comparison with "true" is case-sensitive; any other value counts as not weak.
-            if (settings[Constants.SETTING_ALLOW_SYSTEM_GLOBAL_WEAK_PASSWORD].Equals("true"))
+            // The comparison with "true" is case-sensitive; any other value, a missing setting or
+            // settings that could not be loaded count as not weak.
+            if (settings != null && settings.ContainsKey(Constants.SETTING_ALLOW_SYSTEM_GLOBAL_WEAK_PASSWORD) && "true".Equals(settings[Constants.SETTING_ALLOW_SYSTEM_GLOBAL_WEAK_PASSWORD]))
             {
                 return true;
             }
@@ -561,15 +562,17 @@ namespace SDSOutlookAddIn
 
                 // HttpWebRequest throws a WebException for error status codes; the catch below
                 // turns that into false.
-                HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-
-                if (response.StatusCode == HttpStatusCode.OK)
+                // The response is disposed, so its connection goes back to the pool.
+                using (HttpWebResponse response = request.GetResponse() as HttpWebResponse)
                 {
-                    lastCheckedURL = url;
-                    return true;
+                    if (response.StatusCode == HttpStatusCode.OK)
+                    {
+                        lastCheckedURL = url;
+                        return true;
+                    }
+                    else
+                        return false;
                 }
-                else
-                    return false;
             }
             catch
             {
@@ -851,10 +854,10 @@ namespace SDSOutlookAddIn
 
                 Node node;
 
-                // File.Open with only a mode opens the file for read/write without sharing. A file
-                // held open by another program therefore fails here with an IOException, which is
-                // handled below.
-                using (FileStream fileStream = File.Open(fileInfo.FullName, FileMode.Open))
+                // The file is only read, and others may read it meanwhile, so a read-only file or
+                // one another program reads can be uploaded. A file that another program writes
+                // fails here with an IOException, which is handled below.
+                using (FileStream fileStream = File.OpenRead(fileInfo.FullName))
                 {
                     node = await nodesFilesService.UploadFileWithProgress(token, parentId, filename, classification, fileStream, progressView, fileStream.Length, null, fileExpiration, null, null, null);
                 }
@@ -1066,9 +1069,10 @@ namespace SDSOutlookAddIn
         {
             AuthInitResources availableAuthInitResources = null;
 
-            // The list is reset before the request, so a failure leaves it empty or holding only
-            // the entries read before the error.
+            // The list is reset before the request and gets the types once all are read, so a
+            // failure leaves it empty and two requests at a time don't add to one list.
             SessionVars.availableAuthTypes = new List<AuthType>();
+            List<AuthType> authTypes = new List<AuthType>();
 
             try
             {
@@ -1086,9 +1090,10 @@ namespace SDSOutlookAddIn
                         // Only active authentication types are offered.
                         if (currentAuthType.isActive())
                         {
-                            SessionVars.availableAuthTypes.Add(currentAuthType);
+                            authTypes.Add(currentAuthType);
                         }
                     }
+                    SessionVars.availableAuthTypes = authTypes;
                 }
             }
             catch (BadRequestException e)

@@ -104,15 +104,14 @@ namespace SDSOutlookAddIn
                 foreach (TreeNode selElem in selectedNodes)
                 {
                     // This is an exact type match, so tags of a type derived from Node are
-                    // skipped. A node with a null Tag throws here, and the catch below only logs
-                    // it.
-                    if (selElem.Tag.GetType() == typeof (Node))
+                    // skipped, as are nodes with a null Tag or without permissions.
+                    if (selElem.Tag != null && selElem.Tag.GetType() == typeof (Node))
                     {
                         var z = (Node) selElem.Tag;
 
 
                         //nach Dateirechte prüfen, die erlauben die Datei auszugeben nur dann kann die Datei als Email-Link eingefügt werden.
-                        if (z.Permissions.ManageDownloadShare != null)
+                        if (z.Permissions != null && z.Permissions.ManageDownloadShare != null)
                         {
                             if (z.Permissions.ManageDownloadShare.HasValue)
                             {

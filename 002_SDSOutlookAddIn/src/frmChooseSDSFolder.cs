@@ -189,7 +189,8 @@ namespace SDSOutlookAddIn
             SSP.SecureDataSpace.Client.Models.Node tag = null;
 
 
-            if (result == null)
+            // A node without a server Node as its Tag, such as the placeholder child, is no target.
+            if (result == null || !(result.Tag is SSP.SecureDataSpace.Client.Models.Node))
             {
                 SessionVars.lastError = Branding.getValue("exception_no_node_selected", "Bitte wählen Sie zuerst ein Ziel aus!", "Please choose a Node!");
                 MessageBox.Show(SessionVars.lastError, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -270,6 +271,7 @@ namespace SDSOutlookAddIn
             {
                 shareLinkForm = new frmShareLinkSpecification(uploadedfiles , fileExpiration);
                 shareLinkForm.ShowDialog();        
+                shareLinkForm.Dispose();
 
                 //remove window
                 this.Dispose();
@@ -313,6 +315,7 @@ namespace SDSOutlookAddIn
                     }
                    
                     this.Dispose();
+                    return;
                 }
                 else
                 {
@@ -360,7 +363,7 @@ namespace SDSOutlookAddIn
 
             SSP.SecureDataSpace.Client.Models.Node tag = null;
 
-            if( selectedNode != null && selectedNode.Tag.GetType() == typeof(SSP.SecureDataSpace.Client.Models.Node) )
+            if( selectedNode != null && selectedNode.Tag is SSP.SecureDataSpace.Client.Models.Node )
             {
                 tag = (SSP.SecureDataSpace.Client.Models.Node)selectedNode.Tag;
                 frmCreateNewFolder createFolder = new frmCreateNewFolder(tag.Id); //Create instance of the form

@@ -91,6 +91,7 @@ namespace SDSOutlookAddIn
 						}
 					}
 					this.Dispose();
+					return;
 				}
 				else
 				{
@@ -120,7 +121,7 @@ namespace SDSOutlookAddIn
 				TreeNode selectedNode = this.getSelectedNode();
 				Node nodeData = null;
 
-				if ((selectedNode != null) && (selectedNode.Tag.GetType() == typeof(Node)))
+				if ((selectedNode != null) && (selectedNode.Tag is Node))
 				{
 					nodeData = (Node)selectedNode.Tag;
 
@@ -166,7 +167,7 @@ namespace SDSOutlookAddIn
 			}
 			else
 			{
-				if ((node != null) && (node.Tag.GetType() == typeof(Node)))
+				if ((node != null) && (node.Tag is Node))
 				{
 					// The specification dialog is modal, and this chooser closes only after it
 					// returns.

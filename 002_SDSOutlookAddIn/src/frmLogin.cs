@@ -18,6 +18,11 @@ namespace SDSOutlookAddIn
         /// </summary>
         bool okClicked { get; set; }
         /// <summary>
+        /// Set when OK takes the typed server URL, so a server probe that is still running then
+        /// does not put the old URL back.
+        /// </summary>
+        bool serverURLSetByOK { get; set; }
+        /// <summary>
         /// 0 means no authentication layout has been applied yet. refreshMaskForAuthentication
         /// treats it as the first run: it hides the token row, shrinks the window, and leaves the
         /// password link where it is.
@@ -51,8 +56,9 @@ namespace SDSOutlookAddIn
             // "Deutsch". The reverse happens on OK.
             cbxLanguage.SelectedIndex = Properties.Settings.Default.language - 1;
             cbxAuthentication.SelectedValue = Properties.Settings.Default.authentication;
-            // This records the saved type as the layout baseline for later selection changes.
-            lastSelectedInternalAuthType = Properties.Settings.Default.authentication;
+            // This records the type whose layout is shown as the baseline for later selection
+            // changes; 0 while no type is offered, so the first one applies the first layout.
+            lastSelectedInternalAuthType = cbxAuthentication.SelectedItem == null ? 0 : ((AuthType)cbxAuthentication.SelectedItem).internalIdx;
             // With a single type there is nothing to choose, so the combo box is locked.
             if (SessionVars.availableAuthTypes.Count == 1)
             {
@@ -268,7 +274,7 @@ namespace SDSOutlookAddIn
             AuthType authTyp = (AuthType)cbxAuthentication.SelectedItem;
             // A token is required only for RADIUS. Every other type needs just the server, user
             // name and password.
-            if(txtPassword.Text.Length == 0 || txtUsername.Text.Length == 0 || txtServerURL.Text.Length == 0 || (authTyp.internalIdx == Constants.AUTHENTICATION_RADIUS_INTERNAL_INDEX && (txtToken.Text.Length == 0))){
+            if(txtPassword.Text.Length == 0 || txtUsername.Text.Length == 0 || txtServerURL.Text.Length == 0 || (authTyp != null && authTyp.internalIdx == Constants.AUTHENTICATION_RADIUS_INTERNAL_INDEX && (txtToken.Text.Length == 0))){
                 SessionVars.lastError = Branding.getValue("login_invalid_login", "Bitte geben Sie gültige Login-Daten ein!", "Please enter a valid login data!");
                 MessageBox.Show(SessionVars.lastError, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }            
@@ -278,6 +284,7 @@ namespace SDSOutlookAddIn
                 // The reachability check reads SessionVars.webserviceURL, so the typed URL must be
                 // assigned before the call. It stays assigned even when the server is unreachable.
                 SessionVars.webserviceURL = ServerURL;
+                serverURLSetByOK = true;
                 if (await WebserviceClient.isWebserviceReachable())
                 {
                     Properties.Settings.Default.username = txtUsername.Text;
@@ -386,12 +393,16 @@ namespace SDSOutlookAddIn
             // Texts of five characters or fewer are not probed.
             if (txtServerURL.Text.Length > 5)
             {
-                // The typed URL is swapped in only for the probe and then restored. The session
-                // URL changes only when OK succeeds.
+                // The typed URL is swapped in only for the probe and then restored, unless OK
+                // took a URL while the probe ran. Otherwise the session URL changes only on OK.
                 string oldUrl = SessionVars.webserviceURL;
                 SessionVars.webserviceURL = txtServerURL.Text;
+                serverURLSetByOK = false;
                 await WebserviceClient.isWebserviceReachable();
-                SessionVars.webserviceURL = oldUrl;
+                if (!serverURLSetByOK)
+                {
+                    SessionVars.webserviceURL = oldUrl;
+                }
                 bool authFound = false;
                 // The list is read again after the probe and rebound. The saved authentication
                 // type is kept if the server still offers it; otherwise the first entry is
@@ -411,7 +422,7 @@ namespace SDSOutlookAddIn
                         }
                     }
                 }
-                if (!authFound)
+                if (!authFound && cbxAuthentication.Items.Count > 0)
                 {
                     cbxAuthentication.SelectedIndex = 0;
                 }

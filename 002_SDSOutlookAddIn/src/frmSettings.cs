@@ -69,8 +69,9 @@ namespace SDSOutlookAddIn
 
             // Set only after the authentication combo box is bound and selected. Any
             // SelectedIndexChanged raised by that binding or selection runs
-            // refreshMaskForAuthentication with 0, its first-layout case.
-            lastSelectedInternalAuthType = Properties.Settings.Default.authentication;
+            // refreshMaskForAuthentication with 0, its first-layout case. It holds the type whose
+            // layout is shown, or 0 while no type is offered.
+            lastSelectedInternalAuthType = cbxAuthentication.SelectedItem == null ? 0 : ((AuthType)cbxAuthentication.SelectedItem).internalIdx;
 
             // disable authentication menu if no other edit automatic is possible
             if (SessionVars.availableAuthTypes == null || SessionVars.availableAuthTypes.Count == 1)
@@ -136,6 +137,12 @@ namespace SDSOutlookAddIn
         }
 
         public int lastSelectedInternalAuthType { get; set; }
+
+        /// <summary>
+        /// Set when Save or the connection test takes the typed server URL, so a server probe that
+        /// is still running then does not put the old URL back.
+        /// </summary>
+        bool serverURLSetByButton { get; set; }
 
         /// <summary>
         /// Vertical pitch of one form row in pixels, e.g. txtPassword at Y 241 and txtToken at Y
@@ -350,6 +357,7 @@ namespace SDSOutlookAddIn
             AuthType selectedAuthType = (AuthType)cbxAuthentication.SelectedItem;
             String server = txtServerURL.Text;
             SessionVars.webserviceURL = server;
+            serverURLSetByButton = true;
 
             // The call takes no address and works from SessionVars.webserviceURL, which is why the
             // entered server is placed there first.
@@ -457,7 +465,7 @@ namespace SDSOutlookAddIn
             // The token is required only for RADIUS; other types need only username, password and
             // server.
             if (txtPassword.Text.Length == 0 || txtUsername.Text.Length == 0 || txtServerURL.Text.Length == 0 || 
-                (selectedAuthType.internalIdx == Constants.AUTHENTICATION_RADIUS_INTERNAL_INDEX && txtToken.Text.Length == 0))
+                (selectedAuthType != null && selectedAuthType.internalIdx == Constants.AUTHENTICATION_RADIUS_INTERNAL_INDEX && txtToken.Text.Length == 0))
             {
                SessionVars.lastError = Branding.getValue("login_invalid_login", "Bitte geben Sie gültige Login-Daten ein!", "Please enter a valid login data!");
                MessageBox.Show(SessionVars.lastError, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -466,6 +474,7 @@ namespace SDSOutlookAddIn
             {
                 String server = txtServerURL.Text;
                 SessionVars.webserviceURL = server;
+                serverURLSetByButton = true;
                 
                 if (await WebserviceClient.isWebserviceReachable())
                 {
@@ -520,12 +529,17 @@ namespace SDSOutlookAddIn
             if (txtServerURL.Text.Length > 5)
             {
                 // The typed address is probed, then the previous address is restored so leaving
-                // the field does not change the active server. The probe is kept for its update of
+                // the field does not change the active server, unless Save or the connection test
+                // took an address while the probe ran. The probe is kept for its update of
                 // SessionVars.availableAuthTypes, read below.
                 String backupWSURL = SessionVars.webserviceURL;
                 SessionVars.webserviceURL = txtServerURL.Text;
+                serverURLSetByButton = false;
                 await WebserviceClient.isWebserviceReachable();
-                SessionVars.webserviceURL = backupWSURL;
+                if (!serverURLSetByButton)
+                {
+                    SessionVars.webserviceURL = backupWSURL;
+                }
 
                 bool selectSavedIndex = false;
 
@@ -546,13 +560,13 @@ namespace SDSOutlookAddIn
                     }                    
                 }                
 
-                if (!selectSavedIndex)
+                if (!selectSavedIndex && cbxAuthentication.Items.Count > 0)
                 {
                     cbxAuthentication.SelectedIndex = 0;
                 }
 
-                // The combo box is locked when only one type is offered.
-                if(SessionVars.availableAuthTypes.Count == 1)
+                // The combo box is locked when only one type is offered, or none is known.
+                if(SessionVars.availableAuthTypes == null || SessionVars.availableAuthTypes.Count == 1)
                 {
                     cbxAuthentication.Enabled = false;
                 }

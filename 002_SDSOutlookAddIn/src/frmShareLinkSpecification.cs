@@ -97,8 +97,8 @@ namespace SDSOutlookAddIn
                 else
                 {  //Case: No default value
                     // No server default means expiration is off. The one-month value only matters
-                    // if the user ticks the checkbox.
-                    dtpLinkExpiration.Value = DateTime.Today.AddMonths(1);
+                    // if the user ticks the checkbox; a file that expires earlier caps it.
+                    dtpLinkExpiration.Value = DateTime.Today.AddMonths(1) < dtpLinkExpiration.MaxDate ? DateTime.Today.AddMonths(1) : dtpLinkExpiration.MaxDate;
                     dtpLinkExpiration.Enabled = false;
                     cbxShareExpirationDate.Checked = false;
                 }
@@ -106,8 +106,8 @@ namespace SDSOutlookAddIn
             catch (Exception ex)
             {
                 // If the settings can't be read, expiration is turned on with a one-month default
-                // rather than left open.
-                dtpLinkExpiration.Value = DateTime.Today.AddMonths(1);
+                // rather than left open, or with the file's expiry if that comes first.
+                dtpLinkExpiration.Value = DateTime.Today.AddMonths(1) < dtpLinkExpiration.MaxDate ? DateTime.Today.AddMonths(1) : dtpLinkExpiration.MaxDate;
                 dtpLinkExpiration.Enabled = true;
                 cbxShareExpirationDate.Checked = true;
                 Logger.writeLog(ex.ToString());
@@ -344,9 +344,10 @@ namespace SDSOutlookAddIn
             }
             catch (Exception ex)
             {
-                // Exceptions are only logged. Execution continues, and whatever links were
+                // The user is told of the error. Execution continues, and whatever links were
                 // collected so far are still written into the mail.
                 Logger.writeLog(ex.ToString());
+                MessageBox.Show(Branding.getValue("exception_createShare_unknown_error", "Ein unerwarteter Fehler ist bei der Erstellung des Freigabelinks aufgetreten!", "An unexpected error has occurred on sharelink creation!"), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             // When no mail item is pending from a send event, the text goes into the first

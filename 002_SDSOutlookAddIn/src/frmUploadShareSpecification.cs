@@ -273,7 +273,7 @@ namespace SDSOutlookAddIn
                         string sharetext = "";
                         if (aliasLink != null)
                         {
-                            sharetext = sharetext + " \r\n " + emailText + " \r\n " + "<a href='" + aliasLink + "'>" + aliasLink + "</a>" + " \r\n " + sharelink + " \r\n";
+                            sharetext = sharetext + " \r\n " + System.Net.WebUtility.HtmlEncode(emailText) + " \r\n " + "<a href='" + System.Net.WebUtility.HtmlEncode(aliasLink) + "'>" + System.Net.WebUtility.HtmlEncode(aliasLink) + "</a>" + " \r\n " + sharelink + " \r\n";
                         }
                         else
                         {
@@ -297,7 +297,9 @@ namespace SDSOutlookAddIn
                     }
                     catch (System.Exception ex)
                     {
+                        // Without a mail to write into, the user gets the link to pass on.
                         Logger.writeLog(ex.ToString());
+                        MessageBox.Show(Branding.getValue("exception_sharelink_notInsertedInMail", "Der Link konnte nicht in die E-Mail eingefügt werden:", "The link could not be inserted into the email:") + System.Environment.NewLine + aliasLink, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
 
@@ -347,9 +349,9 @@ namespace SDSOutlookAddIn
             const int aliasMaxChar = 150;
             // The limits 150 and 250 match the MaxLength of txtAlias and txtNotes. For example, a
             // 12-character alias leaves 150 - 12 = 138.
-            this.lblAliasCounter.Text = Branding.getValue("general_lbl_charcounter_pre", "Noch ", "") + (aliasMaxChar - this.txtAlias.Text.Length) + Branding.getValue("general_lbl_charcounter_pre", " Zeichen verfügbar", " characters left");
+            this.lblAliasCounter.Text = Branding.getValue("general_lbl_charcounter_pre", "Noch ", "") + (aliasMaxChar - this.txtAlias.Text.Length) + Branding.getValue("general_lbl_charcounter_post", " Zeichen verfügbar", " characters left");
             const int noteMaxChar = 250;
-            this.lblCommentCharCounter.Text = Branding.getValue("general_lbl_charcounter_pre", "Noch ", "") + (noteMaxChar - this.txtNotes.Text.Length) + Branding.getValue("general_lbl_charcounter_pre", " Zeichen verfügbar", " characters left");
+            this.lblCommentCharCounter.Text = Branding.getValue("general_lbl_charcounter_pre", "Noch ", "") + (noteMaxChar - this.txtNotes.Text.Length) + Branding.getValue("general_lbl_charcounter_post", " Zeichen verfügbar", " characters left");
         }
 
         private void txtAlias_TextChanged(object sender, EventArgs e)

@@ -78,6 +78,9 @@ namespace OutlookHost
             Controls.Add(buttons);
             Controls.Add(ribbonGroup);
             body.TextChanged += (s, e) => { if (body.Focused) mail.HTMLBody = body.Text; };
+            // A callback that awaits the server returns before its job is done; the mail is shown
+            // again once it has changed.
+            Application.Idle += (s, e) => { if (!body.Focused && body.Text != mail.HTMLBody) showMail(); };
             newMail();
 
             XElement customUI = XElement.Parse(ribbon.GetCustomUI("Microsoft.Outlook.Mail.Compose"));

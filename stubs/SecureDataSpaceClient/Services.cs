@@ -46,6 +46,10 @@ namespace SSP.SecureDataSpace.Client.Services
         protected string origin { get { return new Uri(baseUrl).GetLeftPart(UriPartial.Authority); } }
     }
 
+    /// <summary>
+    /// Like the listings, the sign-in calls answer once the caller's message loop has run, as a
+    /// network answer does: a caller that blocks that loop while it waits for a login never gets it.
+    /// </summary>
     public class Authentication : ServiceBase
     {
         public Authentication(string baseUrl) : base(baseUrl, null) { }
@@ -53,16 +57,19 @@ namespace SSP.SecureDataSpace.Client.Services
 
         public async Task<bool> IsServiceReachable()
         {
+            await Task.Yield();
             return server() != null;
         }
 
         public async Task<AuthInitResources> GetAuthenticationResources()
         {
+            await Task.Yield();
             return new AuthInitResources { AuthTypes = server().authTypes() };
         }
 
         public async Task<string> GetAuthenticationToken(string login, string password, string language, string authType, string token)
         {
+            await Task.Yield();
             return server().login(login, password, authType, token);
         }
     }
