@@ -14,7 +14,7 @@ using SSP.SecureDataSpace.Client.Models;
 
 namespace SSP.SecureDataSpace.Client.Services
 {
-#pragma warning disable CS1998 // the stand-in server answers at once
+#pragma warning disable CS1998 // the stand-in server answers the other calls at once
     public abstract class ServiceBase
     {
         private readonly string baseUrl;
