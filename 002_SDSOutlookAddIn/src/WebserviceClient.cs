@@ -562,17 +562,15 @@ namespace SDSOutlookAddIn
 
                 // HttpWebRequest throws a WebException for error status codes; the catch below
                 // turns that into false.
-                // The response is disposed, so its connection goes back to the pool.
-                using (HttpWebResponse response = request.GetResponse() as HttpWebResponse)
+                HttpWebResponse response = request.GetResponse() as HttpWebResponse;
+
+                if (response.StatusCode == HttpStatusCode.OK)
                 {
-                    if (response.StatusCode == HttpStatusCode.OK)
-                    {
-                        lastCheckedURL = url;
-                        return true;
-                    }
-                    else
-                        return false;
+                    lastCheckedURL = url;
+                    return true;
                 }
+                else
+                    return false;
             }
             catch
             {
