@@ -230,13 +230,7 @@ namespace SDSOutlookAddIn.Tests
             Ui.Run(ui =>
             {
                 if (loggedIn) ui.LogIn();
-                Properties.Settings.Default.webserviceURL = SessionVars.webserviceURL = Ui.Server;
-                Properties.Settings.Default.username = SessionVars.username = "anna";
-                ui.On<frmLogin>(form =>
-                {
-                    Ui.Type(form, "txtPassword", "Anna-2026!");
-                    Ui.Click(form, "btnOK");
-                });
+                ui.LogInWhenAsked("anna", "Anna-2026!");
                 Properties.Settings.Default.attachmentLimit = 1;
                 Properties.Settings.Default.uploadWithoutDemand = withoutAsking;
                 ui.Mail.Attachments.Add(TempFile("plan.pdf", 600 * 1024));
@@ -290,13 +284,7 @@ namespace SDSOutlookAddIn.Tests
         {
             Ui.Run(ui =>
             {
-                Properties.Settings.Default.webserviceURL = SessionVars.webserviceURL = Ui.Server;
-                Properties.Settings.Default.username = SessionVars.username = "eva";
-                ui.On<frmLogin>(form =>
-                {
-                    Ui.Type(form, "txtPassword", "Eva-2026!");
-                    Ui.Click(form, "btnOK");
-                });
+                ui.LogInWhenAsked("eva", "Eva-2026!");
                 ui.OnFileDialog(TempFile("bericht.txt", 100));
                 bool shown = false;
                 ui.On<frmEULAMustbeAccepted>(form => { shown = true; Ui.Click(form, "btnOK"); });

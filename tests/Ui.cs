@@ -165,6 +165,18 @@ namespace SDSOutlookAddIn.Tests
             SessionVars.systemSettings = Wait(WebserviceClient.getUserSettingsNew());
         }
 
+        /// <summary>A saved server and user, but no password: the login form asks for it and the user types it.</summary>
+        public void LogInWhenAsked(string user, string password)
+        {
+            Properties.Settings.Default.webserviceURL = SessionVars.webserviceURL = Server;
+            Properties.Settings.Default.username = SessionVars.username = user;
+            On<frmLogin>(form =>
+            {
+                Type(form, "txtPassword", password);
+                Click(form, "btnOK");
+            });
+        }
+
         /// <summary>What the user does when a dialog of this type shows.</summary>
         public void On<T>(Action<T> step) where T : Form
         {
