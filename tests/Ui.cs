@@ -52,31 +52,20 @@ namespace SDSOutlookAddIn.Tests
         private static Ui current;
 
         /// <summary>
-        /// The message loop's context. An exception that escapes a callback posted to it, as one
-        /// from an async void handler does, fails the test, as it would end Outlook; Mono's own
+        /// The host's message loop context. An exception that escapes a callback posted to it, as
+        /// one from an async void handler does, fails the test, as it would end Outlook; Mono's own
         /// context drops it.
         /// </summary>
-        private class LoopContext : SynchronizationContext
+        private class LoopContext : OutlookHost.DialogLoopContext
         {
-            private readonly System.Windows.Forms.Control control = new System.Windows.Forms.Control();
-
-            public LoopContext() { control.CreateControl(); }
-
             public override void Post(SendOrPostCallback callback, object state)
             {
-                control.BeginInvoke((Action)(() =>
+                base.Post(_ =>
                 {
                     try { callback(state); }
                     catch (Exception e) { current.error = current.error ?? e; }
-                }));
+                }, null);
             }
-
-            public override void Send(SendOrPostCallback callback, object state)
-            {
-                control.Invoke(callback, state);
-            }
-
-            public override SynchronizationContext CreateCopy() { return this; }
         }
 
         /// <summary>One WinForms thread for all tests, its message loop running as the host's does.</summary>

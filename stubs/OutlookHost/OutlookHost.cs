@@ -6,6 +6,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Microsoft.Office.Core;
@@ -20,6 +21,8 @@ namespace OutlookHost
         static void Main()
         {
             Application.EnableVisualStyles();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new DialogLoopContext());
             Application.Idle += enableFormsAboveLastModal;
             var outlook = new Outlook.Application();
             var addIn = new ThisAddIn { Application = outlook };
@@ -39,6 +42,44 @@ namespace OutlookHost
             int lastModal = Array.FindLastIndex(forms, f => f.Modal && f.Visible);
             foreach (Form form in forms.Skip(Math.Max(lastModal, 0)).Where(f => !f.Enabled))
                 form.Enabled = true;
+        }
+    }
+
+    /// <summary>
+    /// The message loop's context. Mono ends a dialog's modal loop by a quit message that the
+    /// dialog's Dispose sends; a dialog opened before that message is read takes it for its own
+    /// loop, which ends at once, and the first loop never ends. Windows has no such message. So a
+    /// callback posted here waits behind it until the closed dialog's loop has ended.
+    /// </summary>
+    public class DialogLoopContext : SynchronizationContext
+    {
+        private readonly Control control = new Control();
+
+        public DialogLoopContext() { control.CreateControl(); }
+
+        public override void Post(SendOrPostCallback callback, object state)
+        {
+            control.BeginInvoke((Action)(() =>
+            {
+                if (innermostDialog()?.IsDisposed == true) Post(callback, state);
+                else callback(state);
+            }));
+        }
+
+        public override void Send(SendOrPostCallback callback, object state)
+        {
+            control.Invoke(callback, state);
+        }
+
+        public override SynchronizationContext CreateCopy() { return this; }
+
+        /// <summary>The dialog whose modal loop runs innermost on this thread (Mono's own record).</summary>
+        private static Form innermostDialog()
+        {
+            const BindingFlags any = BindingFlags.Public | BindingFlags.NonPublic;
+            Type thread = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
+            object current = thread.GetProperty("Current", any | BindingFlags.Static).GetValue(null);
+            return ((ApplicationContext)thread.GetProperty("Context", any | BindingFlags.Instance).GetValue(current))?.MainForm;
         }
     }
 
