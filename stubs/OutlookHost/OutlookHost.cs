@@ -73,13 +73,15 @@ namespace OutlookHost
 
         public override SynchronizationContext CreateCopy() { return this; }
 
+        private const BindingFlags any = BindingFlags.Public | BindingFlags.NonPublic;
+        private static readonly Type thread = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
+        private static readonly PropertyInfo currentThread = thread.GetProperty("Current", any | BindingFlags.Static);
+        private static readonly PropertyInfo threadContext = thread.GetProperty("Context", any | BindingFlags.Instance);
+
         /// <summary>The dialog whose modal loop runs innermost on this thread (Mono's own record).</summary>
         private static Form innermostDialog()
         {
-            const BindingFlags any = BindingFlags.Public | BindingFlags.NonPublic;
-            Type thread = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
-            object current = thread.GetProperty("Current", any | BindingFlags.Static).GetValue(null);
-            return ((ApplicationContext)thread.GetProperty("Context", any | BindingFlags.Instance).GetValue(current))?.MainForm;
+            return ((ApplicationContext)threadContext.GetValue(currentThread.GetValue(null)))?.MainForm;
         }
     }
 
