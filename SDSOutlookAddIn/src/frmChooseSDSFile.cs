@@ -107,17 +107,17 @@ namespace SDSOutlookAddIn
                     // skipped, as are nodes with a null Tag or without permissions.
                     if (selElem.Tag != null && selElem.Tag.GetType() == typeof (Node))
                     {
-                        var z = (Node) selElem.Tag;
+                        var node = (Node) selElem.Tag;
 
 
                         //nach Dateirechte prüfen, die erlauben die Datei auszugeben nur dann kann die Datei als Email-Link eingefügt werden.
-                        if (z.Permissions != null && z.Permissions.ManageDownloadShare != null)
+                        if (node.Permissions != null && node.Permissions.ManageDownloadShare != null)
                         {
-                            if (z.Permissions.ManageDownloadShare.HasValue)
+                            if (node.Permissions.ManageDownloadShare.HasValue)
                             {
-                                if (z.Permissions.ManageDownloadShare.Value)
+                                if (node.Permissions.ManageDownloadShare.Value)
                                 {
-                                    nodesToShare.Add((Node)selElem.Tag);
+                                    nodesToShare.Add(node);
                                 }
                             }
                         }
@@ -191,8 +191,8 @@ namespace SDSOutlookAddIn
                 functions.refreshTree(treeSDSFiles, result, treeSettings);
 
                 // Favourites are requested only after the main tree loaded successfully.
-                BaseList<Node> result2 = await WebserviceClient.getFavorites(true);
-                functionsFavorites.refreshTree(treeSDSFilessFavorites, result2, treeSettings);
+                BaseList<Node> favorites = await WebserviceClient.getFavorites(true);
+                functionsFavorites.refreshTree(treeSDSFilessFavorites, favorites, treeSettings);
             }
         }
 

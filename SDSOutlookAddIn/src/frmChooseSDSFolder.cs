@@ -133,7 +133,7 @@ namespace SDSOutlookAddIn
         /// -3 if the dialog was cancelled, or -2 (ask again) if no name was given or the same name
         /// as the last attempt was entered.
         /// </summary>
-        private async Task<int> renameFile( FileInfo file, int grouppk, string parentpath, SSP.SecureDataSpace.Client.Models.Expiration fileExpiration )
+        private async Task<int> renameFile( FileInfo file, int parentId, string parentpath, SSP.SecureDataSpace.Client.Models.Expiration fileExpiration )
         {
             frmRenameUploadFile renameForm = new frmRenameUploadFile(lastRenamedFilename);
             renameForm.ShowDialog();
@@ -143,7 +143,7 @@ namespace SDSOutlookAddIn
 
             if( (newFilename != null && !newFilename.Equals(this.lastRenamedFilename)) && !canceled)
             {
-                int result = await WebserviceClient.uploadFileNew(file, grouppk, newFilename, parentpath, fileExpiration, ((ClassificationList)this.cbxClassification.SelectedItem).classification);
+                int result = await WebserviceClient.uploadFileNew(file, parentId, newFilename, parentpath, fileExpiration, ((ClassificationList)this.cbxClassification.SelectedItem).classification);
                 // Only a name that reached the server is kept, so the caller can record which name
                 // the file ended up under.
                 this.lastRenamedFilename = newFilename;

@@ -66,21 +66,21 @@ namespace SDSOutlookAddIn
 
 		private async void reloadTree()
 		{
-			frmFormLoadingLayer frmFormLoadingLayer = new frmFormLoadingLayer();
+			frmFormLoadingLayer loading = new frmFormLoadingLayer();
 			try
 			{
-				frmFormLoadingLayer.Show();
+				loading.Show();
 				// These repaint now, because the UI thread is not free again until the first
 				// await.
-				frmFormLoadingLayer.Refresh();
+				loading.Refresh();
 				this.btnCloseSDSChooser.Refresh();
 				this.btnCreateUploadShare.Refresh();
-				BaseList<Node> baseList = await WebserviceClient.getSDSStructureNew(this.treeSettings, 0);
-				if (baseList == null)
+				BaseList<Node> nodes = await WebserviceClient.getSDSStructureNew(this.treeSettings, 0);
+				if (nodes == null)
 				{
 					if (SessionVars.lastError != null)
 					{
-						frmFormLoadingLayer.Dispose();
+						loading.Dispose();
 						if (SessionVars.lastError.Equals(Constants.ERRORCODE_EULA))
 						{
 							new frmEULAMustbeAccepted().ShowDialog();
@@ -95,16 +95,14 @@ namespace SDSOutlookAddIn
 				}
 				else
 				{
-					this.functions.refreshTree(this.treeSDSFolders, baseList, this.treeSettings);
+					this.functions.refreshTree(this.treeSDSFolders, nodes, this.treeSettings);
 				}
-				BaseList<Node> baseList2 = await WebserviceClient.getFavorites(false);
-				BaseList<Node> nodes;
-				nodes = baseList2;
-				this.functions.refreshTree(this.treeSDSFoldersFavorites, nodes, this.treeSettings);
+				BaseList<Node> favorites = await WebserviceClient.getFavorites(false);
+				this.functions.refreshTree(this.treeSDSFoldersFavorites, favorites, this.treeSettings);
 			}
 			finally
 			{
-				frmFormLoadingLayer.Dispose();
+				loading.Dispose();
 			}
 		}
 
@@ -125,8 +123,8 @@ namespace SDSOutlookAddIn
 				{
 					nodeData = (Node)selectedNode.Tag;
 
-					frmCreateNewFolder frmCreateNewFolder = new frmCreateNewFolder(nodeData.Id);
-					frmCreateNewFolder.ShowDialog();
+					frmCreateNewFolder createFolder = new frmCreateNewFolder(nodeData.Id);
+					createFolder.ShowDialog();
 					// The branch is reloaded after the modal dialog closes, so a newly created
 					// folder shows up.
 					await this.functions.refreshTreeNode(this.treeSettings, this.treeSDSFolders, selectedNode);
@@ -150,8 +148,8 @@ namespace SDSOutlookAddIn
 
 		private void frmChooseSDSNodeForUploadShare_KeyDown(object sender, KeyEventArgs e)
 		{
-			// 27 is the Escape key. KeyPreview lets the form see it even when a tree has focus.
-			if (e.KeyValue == 27)
+			// KeyPreview lets the form see Escape even when a tree has focus.
+			if (e.KeyValue == (char)Keys.Escape)
 			{
 				this.Dispose();
 			}

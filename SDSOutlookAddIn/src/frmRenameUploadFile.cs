@@ -59,7 +59,7 @@ namespace SDSOutlookAddIn
 
         private void CheckKeys(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 formCanceled = false;
                 Hide();

@@ -510,9 +510,9 @@ namespace SDSOutlookAddIn
 
         private void frmSettings_KeyDown(object sender, KeyEventArgs e)
         {
-            // 27 is the Escape key code. KeyPreview, set in the constructor, lets the form see it
-            // even when a child control has focus.
-            if (e.KeyValue == (char)27)
+            // KeyPreview, set in the constructor, lets the form see Escape even when a child
+            // control has focus.
+            if (e.KeyValue == (char)Keys.Escape)
             {
                 Dispose();
             }

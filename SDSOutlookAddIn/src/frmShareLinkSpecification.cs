@@ -377,9 +377,9 @@ namespace SDSOutlookAddIn
             if (cbxShowPassword.Checked)
             {
                 // Retrieves the default char
-                TextBox defaultPassord = new TextBox();
+                TextBox defaultTextBox = new TextBox();
                 // A new TextBox has PasswordChar '\0', which shows the text unmasked.
-                pwchar = defaultPassord.PasswordChar;
+                pwchar = defaultTextBox.PasswordChar;
             }
 
             // Sets the char

@@ -58,8 +58,8 @@ namespace SDSOutlookAddIn
         {
             // Position of Value within Minimum..Maximum, truncated toward zero. With Minimum 0,
             // Maximum 200 and Value 99 this gives 49.5, shown as "49 %".
-            int percern =  (int) (((double)(uploadBar.Value - uploadBar.Minimum) / (double)( uploadBar.Maximum - uploadBar.Minimum )) * 100);
-            this.uploadBar.Text = percern + " %";
+            int percent =  (int) (((double)(uploadBar.Value - uploadBar.Minimum) / (double)( uploadBar.Maximum - uploadBar.Minimum )) * 100);
+            this.uploadBar.Text = percent + " %";
             this.uploadBar.Refresh();
         }
         public void uploadProgressWorker_DoWork(object sender, DoWorkEventArgs e)

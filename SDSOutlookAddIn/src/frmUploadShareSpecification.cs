@@ -197,15 +197,14 @@ namespace SDSOutlookAddIn
             // A null result is treated as failure, and SessionVars.lastError is shown at the end.
             // The dialog stays open so the user can retry.
             var uploadShare = await WebserviceClient.createUploadShare(this.node.Id, uploadShareSpec, this.txtNotes.Text, this.txtPassword.Text);
-            UploadShare cturet = uploadShare;
             string sharelink = "";
 
-            if (cturet != null)
+            if (uploadShare != null)
             {
                 bool errorWord = false;
                 // Without a ShareLink nothing is inserted, and only SessionVars.lastError is
                 // shown.
-                string aliasLink = cturet.ShareLink;
+                string aliasLink = uploadShare.ShareLink;
 
                 string emailText = Branding.getValue("uploadShareSpec_emailText", "Für Sie wurde in [nodeName] ein neues Upload-Konto erstellt, in das Sie mit folgenden Daten die gewünschten Dateien hochladen können:", "A new upload account has been created in [nodeName] for you, in which you can upload files with the following data:").Replace("[nodeName]", this.node.Name);
 
@@ -376,8 +375,8 @@ namespace SDSOutlookAddIn
             {
                 // A new TextBox has the default PasswordChar '\0', which shows characters in plain
                 // text. Unchecking restores '*'.
-                TextBox receiveShareTextBox = new TextBox();
-                passwordChar = receiveShareTextBox.PasswordChar;
+                TextBox defaultTextBox = new TextBox();
+                passwordChar = defaultTextBox.PasswordChar;
             }
 
             this.txtPassword.PasswordChar = passwordChar;
