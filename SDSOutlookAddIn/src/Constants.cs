@@ -30,7 +30,7 @@ namespace SDSOutlookAddIn
         public static int AUTHENTICATION_AD_INTERNAL_INDEX = 2;
         public static int AUTHENTICATION_RADIUS_INTERNAL_INDEX = 3;
 
-        public static int WEBSERVICE_CALL_API_INTVERAL = 1800000;
+        public static int WEBSERVICE_CALL_API_INTERVAL = 1800000;
 
         public static string ERRORCODE_EULA = "errorCode:412";
 

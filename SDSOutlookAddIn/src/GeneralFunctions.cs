@@ -61,14 +61,14 @@ namespace SDSOutlookAddIn
         /// Exact, case-sensitive match of fileType against the list; callers pass the extension
         /// already lower-cased.
         /// </summary>
-        private bool getImagenameForFileType(string[] types, string fileType)
+        private bool isFileTypeInList(string[] types, string fileType)
         {
             bool result = false;
             if (types != null && types.Length > 0)
             {
-                for (int tmp = 0; tmp < types.Length; tmp++)
+                for (int i = 0; i < types.Length; i++)
                 {
-                    if (types[tmp].Equals(fileType))
+                    if (types[i].Equals(fileType))
                     {
                         result = true;
                     }
@@ -98,7 +98,7 @@ namespace SDSOutlookAddIn
             foreach (KeyValuePair<string, string> pair in allTypesToImages)
             {
                 string[] current = pair.Value.Split(',');
-                if (getImagenameForFileType(current, fileType))
+                if (isFileTypeInList(current, fileType))
                 {
                     result = pair.Key;
                     break;
@@ -479,6 +479,7 @@ namespace SDSOutlookAddIn
                 Logger.writeLog(ex.ToString());
                 Logger.writeTrace("Exception on adding the sharetext to the mail with the default method");
             }
+            finally
             {
                 // This block always runs, so the trace block is closed and the prepared share-link
                 // data is cleared whichever path was taken.

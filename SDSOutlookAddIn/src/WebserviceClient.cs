@@ -348,7 +348,7 @@ namespace SDSOutlookAddIn
                     // logins, so the handler is never attached twice.
                     if (callAPITimer == null)
                     {
-                        callAPITimer = new System.Timers.Timer(Constants.WEBSERVICE_CALL_API_INTVERAL);
+                        callAPITimer = new System.Timers.Timer(Constants.WEBSERVICE_CALL_API_INTERVAL);
                         callAPITimer.Elapsed += callAPIToRefreshToken;
 
                     }
@@ -476,7 +476,7 @@ namespace SDSOutlookAddIn
         {
             Match m;
 
-            if (await isPasswordWeaknesssWeak())
+            if (await isPasswordWeaknessWeak())
             {
                 // Weak policy requires at least 8 characters, no whitespace anywhere, and at least
                 // one digit; for example "abcdefg1" passes. IgnorePatternWhitespace makes the
@@ -514,7 +514,7 @@ namespace SDSOutlookAddIn
         /// Function for checking if global weakness password setting is set to weak
         /// </summary>
         /// <returns></returns>
-        public static async Task<bool> isPasswordWeaknesssWeak()
+        public static async Task<bool> isPasswordWeaknessWeak()
         {
             // This fetches the settings from the server on every call.
             Dictionary<String, String> settings = await WebserviceClient.getUserSettingsNew();

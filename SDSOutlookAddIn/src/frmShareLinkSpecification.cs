@@ -232,7 +232,7 @@ namespace SDSOutlookAddIn
             {
                 if (!await WebserviceClient.isPasswordWeaknessOK(password))
                 {
-                    if (await WebserviceClient.isPasswordWeaknesssWeak())
+                    if (await WebserviceClient.isPasswordWeaknessWeak())
                     {
                         //WeakPassword
                         MessageBox.Show(Branding.getValue("exception_createShare_pwnotsecureWeak", "Ihr Passwort muss mindestens 8 Zeichen lang sein.[break]Ihr Passwort muss jeweils mindestens einen Buchstaben und eine Ziffer enthalten.", "This password does not meet the security policies. The password has to fulfil the following criteria:[break]- is at least 8 characters long[break]- contains letters and numbers").Replace("[break]", Environment.NewLine), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);

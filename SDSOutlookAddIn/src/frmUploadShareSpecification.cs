@@ -140,7 +140,7 @@ namespace SDSOutlookAddIn
                 var isPwOK = await WebserviceClient.isPasswordWeaknessOK(this.txtPassword.Text);
                 if (!isPwOK)
                 {
-                    var isPwWeak = await WebserviceClient.isPasswordWeaknesssWeak();
+                    var isPwWeak = await WebserviceClient.isPasswordWeaknessWeak();
                     if (isPwWeak)
                     {
                         // The branded text uses [break] as a line-break placeholder, which is
