@@ -15,7 +15,7 @@ namespace SDSOutlookAddIn
             {
                 cipherBytes = Convert.FromBase64String(cipherText);
 
-                var salt = Encoding.ASCII.GetBytes("<ENCRYPTION_SALT>");
+                var salt = Encoding.ASCII.GetBytes(Constants.ENCRYPTION_SALT);
 
                 // Derive the key and IV from the password and the salt
                 var key = new PasswordDeriveBytes(Password, salt);

@@ -251,7 +251,7 @@ namespace SDSOutlookAddIn
                         MessageBox.Show(SessionVars.lastError, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
-                else if (uploadResult == -99) // EULA not accepted
+                else if (uploadResult == -99) // upload canceled in the progress dialog
                 {
                     MessageBox.Show(SessionVars.lastError, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
