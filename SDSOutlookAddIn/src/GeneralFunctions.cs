@@ -315,8 +315,8 @@ namespace SDSOutlookAddIn
         {
             if (slctNode.Tag.GetType() == typeof(Node))
             {
-                Node nod = (Node)slctNode.Tag;
-                BaseList<Node> nodes = await WebserviceClient.getSDSStructureNew(settings, nod.Id);
+                Node parentNode = (Node)slctNode.Tag;
+                BaseList<Node> nodes = await WebserviceClient.getSDSStructureNew(settings, parentNode.Id);
                 if (nodes != null)
                 {
                     slctNode.Nodes.Clear();

@@ -55,7 +55,7 @@ namespace SDSOutlookAddIn
             {
                 // Moved to the end of that day so the whole last day can still be picked. For
                 // example, the 15th at 08:00 becomes the 15th at 23:59:59.
-                fileExpiration = new DateTime(fileExpiration.Year, fileExpiration.Month, fileExpiration.Day, 23, 59, 59); ;
+                fileExpiration = new DateTime(fileExpiration.Year, fileExpiration.Month, fileExpiration.Day, 23, 59, 59);
                 dtpLinkExpiration.MaxDate = fileExpiration;
             }
 
