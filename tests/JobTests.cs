@@ -290,12 +290,32 @@ namespace SDSOutlookAddIn.Tests
                 ui.On<frmEULAMustbeAccepted>(form => { shown = true; Ui.Click(form, "btnOK"); });
 
                 // The ribbon waits for the login without holding up the message loop.
-                var onAction = new Dictionary<string, Action<Microsoft.Office.Core.IRibbonControl>>
-                {
-                    { "shareFile", ui.Ribbon.onShareFile }, { "uploadFile", ui.Ribbon.onUploadFile }, { "uploadShare", ui.Ribbon.onCreateUploadShare }
-                };
-                onAction[button](Ui.Button(button));
+                ui.Press(button);
                 ui.Pump(() => shown && Application.OpenForms.Cast<Form>().All(f => !f.Visible), 10000);
+
+                Assert.Empty(ui.Messages);
+            });
+        }
+
+        [Theory]
+        [InlineData("shareFile")]
+        [InlineData("uploadFile")]
+        [InlineData("uploadShare")]
+        public void ALoginLongerThanTheWaitIsFollowedByTheButtonsDialog(string button)
+        {
+            Ui.Run(ui =>
+            {
+                // The ribbon's wait for the login gives up after 30 seconds.
+                ui.LogInWhenAsked("anna", "Anna-2026!", 31000);
+                ui.OnFileDialog(TempFile("bericht.txt", 100));
+                bool shown = false;
+                Action<Form> close = form => { shown = true; Ui.Click(form, "btnCloseSDSChooser"); };
+                ui.On<frmChooseSDSFile>(close);
+                ui.On<frmChooseSDSFolder>(close);
+                ui.On<frmChooseSDSNodeForUploadShare>(close);
+
+                ui.Press(button);
+                ui.Pump(() => shown && Application.OpenForms.Cast<Form>().All(f => !f.Visible), 45000);
 
                 Assert.Empty(ui.Messages);
             });

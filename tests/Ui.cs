@@ -154,16 +154,31 @@ namespace SDSOutlookAddIn.Tests
             SessionVars.systemSettings = Wait(WebserviceClient.getUserSettingsNew());
         }
 
-        /// <summary>A saved server and user, but no password: the login form asks for it and the user types it.</summary>
-        public void LogInWhenAsked(string user, string password)
+        /// <summary>
+        /// A saved server and user, but no password: the login form asks for it and the user types it,
+        /// after this many milliseconds.
+        /// </summary>
+        public void LogInWhenAsked(string user, string password, int afterMilliseconds = 0)
         {
             Properties.Settings.Default.webserviceURL = SessionVars.webserviceURL = Server;
             Properties.Settings.Default.username = SessionVars.username = user;
             On<frmLogin>(form =>
             {
+                var watch = Stopwatch.StartNew();
+                Pump(() => watch.ElapsedMilliseconds >= afterMilliseconds, afterMilliseconds + 1000);
                 Type(form, "txtPassword", password);
                 Click(form, "btnOK");
             });
+        }
+
+        /// <summary>Clicks the ribbon button with this tag.</summary>
+        public void Press(string tag)
+        {
+            var onAction = new Dictionary<string, Action<Microsoft.Office.Core.IRibbonControl>>
+            {
+                { "shareFile", Ribbon.onShareFile }, { "uploadFile", Ribbon.onUploadFile }, { "uploadShare", Ribbon.onCreateUploadShare }
+            };
+            onAction[tag](Button(tag));
         }
 
         /// <summary>What the user does when a dialog of this type shows.</summary>

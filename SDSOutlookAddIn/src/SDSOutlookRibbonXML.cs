@@ -89,10 +89,10 @@ namespace SDSOutlookAddIn
 
 
         /// <summary>
-        /// Callers get control back at the first await without a result. The status is only written
-        /// when the task completes, and the polling loops watch for that.
+        /// Callers await the returned task, so the login form is closed before their wait loops
+        /// start counting.
         /// </summary>
-        public async void connectToWebservice(bool displayErrorMsg, bool displayLoginForm)
+        public async Task connectToWebservice(bool displayErrorMsg, bool displayLoginForm)
         {
             // Show login form
             webserviceReachableStatus = await WebserviceClient.connectToWebservice(displayErrorMsg, displayLoginForm);
@@ -131,8 +131,8 @@ namespace SDSOutlookAddIn
 
         public async void onShareFile(Office.IRibbonControl control)
         {
-            // 300 checks at 100 ms each give at most 30 seconds of waiting for the login. Each
-            // wait is awaited, so the UI thread stays free for the login and its continuations.
+            // 300 checks at 100 ms each give at most 30 seconds of waiting for the connection once
+            // the login form is closed. Each wait is awaited, so the UI thread stays free.
             int maximumWaitingTime = 300;
             int counter = 0;
 
@@ -144,7 +144,7 @@ namespace SDSOutlookAddIn
             // Login to webservice if not connected
             if (SessionVars.webserviceConnected == false)
             {
-                connectToWebservice(false, true);
+                await connectToWebservice(false, true);
 
                 // The wait ends on connection, on a negative status, on timeout, or when the login
                 // dialog is canceled.
@@ -192,7 +192,7 @@ namespace SDSOutlookAddIn
             // Login to webservice if not connected
             if (SessionVars.webserviceConnected == false)
             {
-                connectToWebservice(false, true);
+                await connectToWebservice(false, true);
 
                 while ((SessionVars.webserviceConnected == false) && (counter < maximumWaitingTime) && (webserviceReachableStatus >= 0))
                 {
@@ -271,7 +271,7 @@ namespace SDSOutlookAddIn
             // Login to webservice if not connected
             if (SessionVars.webserviceConnected == false)
             {
-                connectToWebservice(false, true);
+                await connectToWebservice(false, true);
 
                 while ((SessionVars.webserviceConnected == false) && (counter < maximumWaitingTime) && (webserviceReachableStatus >= 0))
                 {
